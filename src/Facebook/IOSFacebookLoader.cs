@@ -1,0 +1,17 @@
+/*
+ * Supplies the iOS Facebook implementation by returning the IOSFacebook component that
+ * FBComponentFactory provides.
+ */
+using UnityEngine;
+
+namespace Facebook
+{
+	public class IOSFacebookLoader : FB.CompiledFacebookLoader
+	{    
+	    protected override IFacebook fb {
+		    get {
+                return FBComponentFactory.GetComponent<IOSFacebook>();
+            }
+	    }
+	}
+}
