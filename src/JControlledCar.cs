@@ -2,7 +2,7 @@
  * Drives the player's car from on-screen touch state and runs the level flow around it. Awake
  * finds the scene's UI textures and panels by name, sizes them from the screen width, reads the
  * level number from the scene name and holds the car until the start button is tapped. Each
- * FixedUpdate reads flags published by multitouch, steerworking and changetexture, turns them into
+ * FixedUpdate reads flags published by multitouch, steerworking and swipe1, turns them into
  * steer and accel, applies automatic gear shifts and passes the result to HandleMotor from JCar.
  * Trigger and collision callbacks move the game into pickup, drop-off, completion or failure.
  * Static fields share that state, the camera view and the driver pose with other scripts.
@@ -369,9 +369,9 @@ public class JControlledCar : JCar {
 		isaccelarate = multitouch.accelG;
 		isbrake = multitouch.deAccelG;
 		steeringangle = steerworking.wheelAngle;
-		isreverse = changetexture.swipegear;
-		ispark = changetexture.park;
-		timeseconds = -newsmoothfollow.roundedRestSeconds;
+		isreverse = swipe1.swipegear;
+		ispark = swipe1.park;
+		timeseconds = -smooth.roundedRestSeconds;
 		float steer = 0;
 		float accel = 0;
 		// Throttle only counts while the touch controls are active, so pickup, drop-off and
@@ -564,7 +564,7 @@ public class JControlledCar : JCar {
 			camview=3;
 			moveCarNow.startnow1 = true;
 
-			newsmoothfollow.ResetTimer ();
+			smooth.ResetTimer ();
 			start.gameObject.SetActive (false);
 			timerBgg.gameObject.SetActive(true);
 			if(currentlevel==1 && ShowText){

@@ -69,9 +69,9 @@ public class Levelcomplete : MonoBehaviour {
 
 		showRating();
 
-		PlayerPrefs.SetInt (GameEnums.Score, PlayerPrefs.GetInt(GameEnums.Score)+levelscore);
+		PlayerPrefs.SetInt (gameEnum.Score, PlayerPrefs.GetInt(gameEnum.Score)+levelscore);
 
-		fortotalscore= (PlayerPrefs.GetInt(GameEnums.Score) + levelscore);
+		fortotalscore= (PlayerPrefs.GetInt(gameEnum.Score) + levelscore);
 
 		if(unlocklevel > PlayerPrefs.GetInt(gameEnum.LevelsUnlocked))
 		{
@@ -198,7 +198,7 @@ public class Levelcomplete : MonoBehaviour {
 	void OnGUI()
 	{
 		GuiScore.normal.textColor= Color.red;
-		GUI.Label(new Rect(Screen.width/1.7f, Screen.height/1.82f, 200, 100), ""+PlayerPrefs.GetInt(GameEnums.Score).ToString(),GuiScore);
+		GUI.Label(new Rect(Screen.width/1.7f, Screen.height/1.82f, 200, 100), ""+PlayerPrefs.GetInt(gameEnum.Score).ToString(),GuiScore);
 		GUI.Label(new Rect(Screen.width/3.9f, Screen.height/1.82f, 200, 100), ""+levelscore.ToString(),GuiScore);
 	
 		

@@ -6,6 +6,7 @@ public class smooth : MonoBehaviour
 {
 
 	public Transform player;
+	public GameObject[] trucks;
 	public Vector3 relCameraPos;
 	float relCameraPosMag;
 	public float smooth1 = 6f;
@@ -18,6 +19,14 @@ public class smooth : MonoBehaviour
 	
 	void Start () {
 
+		// The level holds its trucks inactive: the one selectedBikeData names (truck1 when none is)
+		// is activated, driven and followed.
+		foreach (GameObject truck in trucks) {
+			if (truck.name == (selectedBikeData.selectedbike ?? "truck1")) {
+				truck.SetActive(true);
+				player = truck.transform;
+			}
+		}
 		camviewvalue = 1;
 		StartCoroutine(wait(5));
         ResetTimer();
