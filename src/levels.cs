@@ -5,7 +5,7 @@ int levelcompletecheck1;
 
 	// Use this for initialization
 	void Start () {
-	
+		levelcompletecheck1 = PlayerPrefs.GetInt(gameEnum.LevelsUnlocked);
 	}
 	
 	// Update is called once per frame
