@@ -20,6 +20,7 @@ public static class Scenes
 	{
 		if (name.ToLower().StartsWith("level") && char.IsDigit(name[name.Length - 1])) Level();
 		else if (name == "levelcomplete") LevelComplete();
+		else if (name == "Gamewin") GameWin();
 	}
 
 	public static GUITexture Gui(string name, float x, float y, float width = 100, float height = 60)
@@ -60,7 +61,7 @@ public static class Scenes
 		return car;
 	}
 
-	/// <summary>A level: the five trucks, the camera, the pedals, steering wheel and gear knob, the HUD, the pause screen, the fail box, the pickup and the school.</summary>
+	/// <summary>A level: the five trucks, the pause screen, the fail box, the pedals, steering wheel and gear knob, the pickup, the school, money, the HUD, the camera, the navigator and the traffic.</summary>
 	static void Level()
 	{
 		GameObject[] trucks = new GameObject[5];
@@ -71,30 +72,7 @@ public static class Scenes
 		new GameObject("Driverposition");
 		new GameObject("TruckLights");
 
-		GameObject controls = new GameObject("NewPlayareabtns");
-		multitouch pedals = controls.AddComponent<multitouch>();
-		pedals.GDrivee = Gui("accelerator", 0.9f, 0.05f);
-		pedals.GDrivee.texture = Resources.Load("Accel_idle") as Texture2D;
-		pedals.Gbrake = Gui("brake", 0.78f, 0.05f);
-		pedals.Gbrake.texture = Resources.Load("Brake_idle") as Texture2D;
-		controls.AddComponent<steerworking>();
-		swipe1 knob = controls.AddComponent<swipe1>();
-		knob.gear = Gui("gear", 0.6f, 0.05f);
-		knob.gearset = Gui("gearset", 0.6f, 0.05f);
-
-		Solid("Pickup", new Vector3(0, 1, 100), new Vector3(5, 5, 5)).GetComponent<Collider>().isTrigger = true;
-		new GameObject("CharDrop");
-		Solid("Destination", new Vector3(0, 1, 300), new Vector3(5, 5, 5)).GetComponent<Collider>().isTrigger = true;
-
-		Gui("pause", 0.02f, 0.85f);
-		Gui("camsymbol", 0.12f, 0.85f);
-		Gui("helpPop", 0.3f, 0.5f);
-		Gui("instructionsPG", 0.3f, 0.3f);
-		Gui("start", 0.45f, 0.45f);
-		Gui("timerBG", 0.45f, 0.9f);
-
-		MainCamera().gameObject.AddComponent<smooth>().trucks = trucks;
-
+		// The pause screen's and the fail box's textures lie under the controls (pause's Black covers the screen).
 		Gui("pausescreen", 0.2f, 0.2f).gameObject.AddComponent<pausescreen>();
 		foreach (string part in new[] { "pauseText", "retry", "home", "mgames", "close", "Black" }) Gui(part, 0, 0);
 
@@ -104,6 +82,56 @@ public static class Scenes
 		fail.Home = Gui("failHome", 0.3f, 0.1f);
 		fail.Retry = Gui("failRetry", 0.5f, 0.1f);
 		fail.Moregames_Btn = Gui("failMoregames", 0.7f, 0.1f);
+
+		GameObject controls = new GameObject("NewPlayareabtns");
+		multitouch pedals = controls.AddComponent<multitouch>();
+		pedals.GDrivee = Gui("accelerator", 0.9f, 0.05f);
+		pedals.GDrivee.texture = Resources.Load("Accel_idle") as Texture2D;
+		pedals.Gbrake = Gui("brake", 0.78f, 0.05f);
+		pedals.Gbrake.texture = Resources.Load("Brake_idle") as Texture2D;
+		controls.AddComponent<steerworking>();
+		GUITexture gearset = Gui("gearset", 0.6f, 0.05f);
+		swipe1 knob = Gui("gear", 0.6f, 0.05f).gameObject.AddComponent<swipe1>();
+		knob.gear = knob.guiTexture;
+		knob.gearset = gearset;
+
+		Solid("Pickup", new Vector3(0, 1, 100), new Vector3(5, 5, 5)).GetComponent<Collider>().isTrigger = true;
+		new GameObject("CharDrop");
+		GameObject school = Solid("Destination", new Vector3(0, 1, 300), new Vector3(5, 5, 5));
+		school.GetComponent<Collider>().isTrigger = true;
+		Solid("moneyBundle", new Vector3(0, 1, 150), new Vector3(2, 2, 2)).AddComponent<MoneyScript>().GetComponent<Collider>().isTrigger = true;
+
+		Gui("pause", 0.02f, 0.85f);
+		Gui("camsymbol", 0.12f, 0.85f);
+		Gui("helpPop", 0.3f, 0.5f);
+		Gui("instructionsPG", 0.3f, 0.3f);
+		Gui("start", 0.45f, 0.45f);
+		Gui("timerBG", 0.45f, 0.9f);
+
+		MainCamera().gameObject.AddComponent<smooth>().trucks = trucks;
+		Navigator arrow = new GameObject("Navigator").AddComponent<Navigator>();
+		arrow.transform.position = new Vector3(0, 5, 0);
+		arrow.Target = school;
+		arrow.Dist = new GameObject("DistanceText").AddComponent<GUIText>();
+		Traffic();
+	}
+
+	/// <summary>A traffic car with two tyres, heading for its two waypoints, and the road trigger that lets it go on.</summary>
+	static void Traffic()
+	{
+		GameObject car = Solid("straightMovingCars2", new Vector3(10, 1, 40), new Vector3(2, 2, 4));
+		wpobstacle route = car.AddComponent<wpobstacle>();
+		route.speed = 10;
+		route.waypoints = new Transform[2];
+		for (int i = 0; i < 2; i++) {
+			route.waypoints[i] = new GameObject("waypoint" + i).transform;
+			route.waypoints[i].position = new Vector3(10, 1, 50 + 30 * i);
+		}
+		for (int i = 0; i < 2; i++) new GameObject("tyre" + i).tag = "tyre";
+		car.AddComponent<tyrerotate>();
+		GameObject trigger = Solid("moveCarNow2", new Vector3(0, 1, 30), new Vector3(10, 5, 2));
+		trigger.GetComponent<Collider>().isTrigger = true;
+		trigger.AddComponent<moveCarNow>().flagName = "startnow2";
 	}
 
 	/// <summary>The level-complete screen: its camera with Levelcomplete, the stars and the three buttons.</summary>
@@ -116,9 +144,29 @@ public static class Scenes
 		screen.scoreTitle = new GameObject("scoreTitle").AddComponent<GUIText>();
 		screen.TotalscoreTitle = new GameObject("TotalscoreTitle").AddComponent<GUIText>();
 		foreach (string star in new[] { "1star", "2star", "3star" }) Gui(star, 0.3f, 0.5f).color.a = 0;
-		screen.Home_Lc = Solid("HomeBtn_Lc", new Vector3(200, 100, 0), new Vector3(100, 60, 1));
-		screen.Next = Solid("NextBtn", new Vector3(640, 100, 0), new Vector3(100, 60, 1));
-		screen.Share_Lc = Solid("ShareBtn", new Vector3(1000, 100, 0), new Vector3(100, 60, 1));
+		screen.Home_Lc = Solid("HomeBtn_Lc", new Vector3(200, 100, 0), new Vector3(4, 2, 1));
+		screen.Next = Solid("NextBtn", new Vector3(640, 100, 0), new Vector3(4, 2, 1));
+		screen.Share_Lc = Solid("ShareBtn", new Vector3(1000, 100, 0), new Vector3(4, 2, 1));
 		foreach (GameObject button in new[] { screen.Home_Lc, screen.Next, screen.Share_Lc }) button.AddComponent<LevelComplete_OnClick>();
+	}
+
+	/// <summary>The game-win screen: its camera with gameWinNSR, the background under its textures and buttons, and the two buttons GameWin_Click names.</summary>
+	static void GameWin()
+	{
+		MainCamera().gameObject.AddComponent<gameWinNSR>();
+		Gui("BG", 0, 0);
+		Gui("leveltext", 0.39f, 0.73f);
+		Gui("board", 0.264f, 0.344f);
+		Gui("home", 0.2f, 0.5f);
+		Gui("mgames", 0.6f, 0.5f);
+		Gui("fb", 0.367f, 0.13f);
+		Gui("InviteFb", 0.5f, 0.5f);
+		Gui("retry", 0.784f, 0.3f);
+		Gui("next", 0.804f, 0.43f);
+		Gui("rateUs", 0.01f, 0.845f);
+		Gui("google", 0.08f, 0.03f);
+		Gui("lboard", 0.62f, 0.18f);
+		Gui("achiev", 0.31f, 0.18f);
+		foreach (string button in new[] { "HomeBtn_Gm", "MoreGameBtn_Gm" }) Gui(button, button == "HomeBtn_Gm" ? 0.45f : 0.6f, 0.6f).gameObject.AddComponent<GameWin_Click>();
 	}
 }

@@ -1,7 +1,7 @@
 /*
  * Turns this object each frame to face Target on the horizontal plane and shows DistanceValue,
- * which is not computed here, as whole yards. Nothing runs until one second after Start, and a
- * target at the world origin counts as no destination.
+ * the distance from the driven truck to Target, as whole yards. Nothing runs until one second
+ * after Start, and a target at the world origin counts as no destination.
  */
 using UnityEngine;
 
@@ -22,7 +22,7 @@ public class Navigator : MonoBehaviour {
 	void Start () {
 		Is_TempDist=false;
 		Is_Temp=false;
-		Mycar=GameObject.Find("truck");
+		Mycar=GameObject.Find(selectedBikeData.selectedbike ?? "truck1");
 		Invoke("TempTrue",1.0f);
 	}
 	//True
@@ -38,6 +38,7 @@ public class Navigator : MonoBehaviour {
 			//Dir
        		gameObject.transform.LookAt(new Vector3(Target.transform.position.x, gameObject.transform.position.y, Target.transform.position.z));
 			//Dist
+			DistanceValue=Vector3.Distance(Mycar.transform.position,Target.transform.position);
 			Dist.text=""+(int)DistanceValue+" Yards";
 			// Is_TempDist is a one-shot request: the current distance is copied into Distance
 			// once, then the flag clears.

@@ -79,6 +79,12 @@ public class gameWinNSR : MonoBehaviour
 				}
 				
 					lvltext = GameObject.Find("leveltext").guiTexture;
+					retry = GameObject.Find("retry").guiTexture;
+					next = GameObject.Find("next").guiTexture;
+					rateUs = GameObject.Find("rateUs").guiTexture;
+					google = GameObject.Find("google").guiTexture;
+					lboard = GameObject.Find("lboard").guiTexture;
+					achiev = GameObject.Find("achiev").guiTexture;
 					home = GameObject.Find("home").guiTexture;
 					buttoncalculations(home.gameObject.guiTexture.pixelInset.width, home.gameObject.guiTexture.pixelInset.height, 1280, 480);
 					home.pixelInset = new Rect(0,0,Screen.width/ydashval, Screen.width/zval);
@@ -153,7 +159,7 @@ public class gameWinNSR : MonoBehaviour
 				{
 					draw3Stars=true;
 					levelscore=5000;
-				}else if(_totalSecs>150 && _totalSecs<250)
+				}else if(_totalSecs>=150 && _totalSecs<250)
 				{
 					draw2Stars=true;
 					levelscore =3000;

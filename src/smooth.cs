@@ -40,6 +40,7 @@ public class smooth : MonoBehaviour
 	}
 	void FixedUpdate ()
 	{
+		camviewvalue = JControlledCar.camview;
         driverposition = JControlledCar.drivepos;
         driverot = JControlledCar.driverrotation;
         if (camviewvalue == 1) {  
