@@ -1,7 +1,8 @@
 /*
  * The engine's part for the example and the tests: builds the objects that the scenes "level1" (any
- * level), "levelcomplete" and "Gamewin" hold, with their inspector fields set, as Unity would load them from the scene
- * files. GUI textures stand at fractions of the screen; world objects one unit to a screen pixel.
+ * level), "levelcomplete" and "Gamewin" hold, with their inspector fields set, as Unity would load
+ * them from the scene files. GUI textures stand at fractions of the screen; world objects one unit
+ * to a screen pixel.
  */
 using UnityEngine;
 
