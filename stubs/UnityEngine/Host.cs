@@ -47,7 +47,6 @@ namespace UnityEngine
 			Application.lastOpenedURL = null;
 			Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 			GUI.Reset();
-			Debug.Lines.Clear();
 		}
 
 		/// <summary>Names the scene that is loaded, as Unity does for the first scene it opens.</summary>
@@ -114,7 +113,6 @@ namespace UnityEngine
 		{
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Time.frameCount++;
 			Input.BeginFrame();
 			foreach (MonoBehaviour m in Live()) if (awoken.Add(m)) Call(m, "Awake", null);
 			foreach (MonoBehaviour m in Live()) if (m.enabled && started.Add(m)) Call(m, "Start", null);

@@ -37,7 +37,6 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static float fixedDeltaTime { get { return deltaTime; } }
-		public static int frameCount { get; internal set; }
 		public static float timeScale = 1;
 	}
 
@@ -161,10 +160,8 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		/// <summary>Everything logged, for whoever plays the engine to read.</summary>
-		public static readonly List<string> Lines = new List<string>();
-		public static bool Echo;
-		public static void Log(object message) { Lines.Add(message?.ToString()); if (Echo) Console.WriteLine(message); }
+		/// <summary>To the debugger's output, as the player writes its log.</summary>
+		public static void Log(object message) { System.Diagnostics.Debug.WriteLine(message); }
 		public static void LogWarning(object message) { Log(message); }
 	}
 }
