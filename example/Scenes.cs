@@ -96,11 +96,10 @@ public static class Scenes
 		knob.gear = knob.guiTexture;
 		knob.gearset = gearset;
 
-		Solid("Pickup", new Vector3(0, 1, 100), new Vector3(5, 5, 5)).GetComponent<Collider>().isTrigger = true;
+		Solid("Pickup", new Vector3(0, 1, 100), new Vector3(5, 5, 5));
 		new GameObject("CharDrop");
 		GameObject school = Solid("Destination", new Vector3(0, 1, 300), new Vector3(5, 5, 5));
-		school.GetComponent<Collider>().isTrigger = true;
-		Solid("moneyBundle", new Vector3(0, 1, 150), new Vector3(2, 2, 2)).AddComponent<MoneyScript>().GetComponent<Collider>().isTrigger = true;
+		Solid("moneyBundle", new Vector3(0, 1, 150), new Vector3(2, 2, 2)).AddComponent<MoneyScript>();
 
 		Gui("pause", 0.02f, 0.85f);
 		Gui("camsymbol", 0.12f, 0.85f);
@@ -131,7 +130,6 @@ public static class Scenes
 		for (int i = 0; i < 2; i++) new GameObject("tyre" + i).tag = "tyre";
 		car.AddComponent<tyrerotate>();
 		GameObject trigger = Solid("moveCarNow2", new Vector3(0, 1, 30), new Vector3(10, 5, 2));
-		trigger.GetComponent<Collider>().isTrigger = true;
 		trigger.AddComponent<moveCarNow>().flagName = "startnow2";
 	}
 
@@ -168,6 +166,7 @@ public static class Scenes
 		Gui("google", 0.08f, 0.03f);
 		Gui("lboard", 0.62f, 0.18f);
 		Gui("achiev", 0.31f, 0.18f);
-		foreach (string button in new[] { "HomeBtn_Gm", "MoreGameBtn_Gm" }) Gui(button, button == "HomeBtn_Gm" ? 0.45f : 0.6f, 0.6f).gameObject.AddComponent<GameWin_Click>();
+		Gui("HomeBtn_Gm", 0.45f, 0.6f).gameObject.AddComponent<GameWin_Click>();
+		Gui("MoreGameBtn_Gm", 0.6f, 0.6f).gameObject.AddComponent<GameWin_Click>();
 	}
 }

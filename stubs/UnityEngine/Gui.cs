@@ -63,7 +63,6 @@ namespace UnityEngine
 		public static readonly List<(Rect rect, Texture texture, Matrix4x4 matrix)> Textures = new List<(Rect, Texture, Matrix4x4)>();
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 
-		internal static void Reset() { BeginFrame(); }
 		internal static void BeginFrame() { Labels.Clear(); Textures.Clear(); matrix = Matrix4x4.identity; }
 
 		public static void Label(Rect position, string text) { Labels.Add((position, text)); }

@@ -46,7 +46,7 @@ namespace UnityEngine
 			Application.loadedLevelName = "";
 			Application.lastOpenedURL = null;
 			Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-			GUI.Reset();
+			GUI.BeginFrame();
 		}
 
 		/// <summary>Names the scene that is loaded, as Unity does for the first scene it opens.</summary>

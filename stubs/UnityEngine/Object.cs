@@ -66,7 +66,6 @@ namespace UnityEngine
 
 		public static Object FindObjectOfType(Type type)
 		{
-			if (typeof(GameObject) == type) return Host.scene.FirstOrDefault(g => g.activeInHierarchy);
 			return Host.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(c => type.IsInstanceOfType(c));
 		}
 	}
@@ -79,13 +78,10 @@ namespace UnityEngine
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
-
-		public GameObject(string name, params Type[] components)
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = AddComponent<Transform>();
-			foreach (Type t in components) AddComponent(t);
 			Host.scene.Add(this);
 		}
 

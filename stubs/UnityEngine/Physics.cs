@@ -10,8 +10,8 @@ namespace UnityEngine
 {
 	public sealed class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity, force;
-		public float drag, mass = 1;
+		public Vector3 velocity, force;
+		public float drag;
 		public bool isKinematic;
 
 		public void AddForce(Vector3 f) { force += f; }
@@ -20,7 +20,7 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
-		public bool enabled = true, isTrigger;
+		public bool enabled = true;
 		/// <summary>The Rigidbody on the collider's object, as the engine gives it.</summary>
 		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 	}
@@ -29,7 +29,7 @@ namespace UnityEngine
 
 	public sealed class WheelCollider : Collider
 	{
-		public float motorTorque, brakeTorque, steerAngle, rpm, radius = 0.5f;
+		public float motorTorque, brakeTorque, steerAngle, rpm;
 	}
 
 	public struct ContactPoint { public Vector3 point, normal; }
