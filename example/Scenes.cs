@@ -77,12 +77,7 @@ public static class Scenes
 		Gui("pausescreen", 0.2f, 0.2f).gameObject.AddComponent<pausescreen>();
 		foreach (string part in new[] { "pauseText", "retry", "home", "mgames", "close", "Black" }) Gui(part, 0, 0);
 
-		levelfail fail = new GameObject("LevelFail_Box").AddComponent<levelfail>();
-		fail.BlackBg = Gui("failBlack", 0, 0);
-		fail.Crash_Car = Gui("failCrashCar", 0.25f, 0.3f);
-		fail.Home = Gui("failHome", 0.3f, 0.1f);
-		fail.Retry = Gui("failRetry", 0.5f, 0.1f);
-		fail.Moregames_Btn = Gui("failMoregames", 0.7f, 0.1f);
+		GUITexture[] failParts = { Gui("failBlack", 0, 0), Gui("failCrashCar", 0.25f, 0.3f), Gui("failHome", 0.3f, 0.1f), Gui("failRetry", 0.5f, 0.1f), Gui("failMoregames", 0.7f, 0.1f) };
 
 		GameObject controls = new GameObject("NewPlayareabtns");
 		multitouch pedals = controls.AddComponent<multitouch>();
@@ -108,7 +103,15 @@ public static class Scenes
 		Gui("start", 0.45f, 0.45f);
 		Gui("timerBG", 0.45f, 0.9f);
 
+		// Scripts start in this order: the pedals find NewPlayareabtns, then smooth wakes the chosen truck,
+		// whose Awake hides the fail box before the box's Start can read the last level's crash.
 		MainCamera().gameObject.AddComponent<smooth>().trucks = trucks;
+		levelfail fail = new GameObject("LevelFail_Box").AddComponent<levelfail>();
+		fail.BlackBg = failParts[0];
+		fail.Crash_Car = failParts[1];
+		fail.Home = failParts[2];
+		fail.Retry = failParts[3];
+		fail.Moregames_Btn = failParts[4];
 		Navigator arrow = new GameObject("Navigator").AddComponent<Navigator>();
 		arrow.transform.position = new Vector3(0, 5, 0);
 		arrow.Target = school;

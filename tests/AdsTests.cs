@@ -20,7 +20,7 @@ public class AdsTests
 		return manager;
 	}
 
-	static AN_PlusButton PlusButton()
+	internal static AN_PlusButton PlusButton()
 	{
 		return (AN_PlusButton)typeof(GPlus).GetField("PlusButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(GPlus.Instance);
 	}

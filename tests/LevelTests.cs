@@ -5,16 +5,15 @@ using Xunit;
 
 public class LevelTests : IDisposable
 {
-	// A failed level leaves is_levelfailed raised until the next truck wakes, and these tests name trucks.
-	public void Dispose() { JControlledCar.is_levelfailed = false; selectedBikeData.selectedbike = null; }
+	// These tests name trucks.
+	public void Dispose() { selectedBikeData.selectedbike = null; }
 
-	/// <summary>Opens a level with the ads manager that the menu keeps, and the truck that selectedbike names.</summary>
+	/// <summary>Opens a level with the ads manager and +1 button that the menu keeps, and the truck that selectedbike names.</summary>
 	static JControlledCar Play(string level, string truck = null)
 	{
 		selectedBikeData.selectedbike = truck;
-		JControlledCar.is_levelfailed = false;
 		Scenes.Open(level);
-		new GameObject("PromiseAdsManager").AddComponent<PromiseAdsManager>();
+		new GameObject("PromiseAdsManager").AddComponent<PromiseAdsManager>().gameObject.AddComponent<GPlus>();
 		Host.Step(2);
 		return GameObject.Find(truck ?? "truck1").GetComponent<JControlledCar>();
 	}
@@ -221,6 +220,21 @@ public class LevelTests : IDisposable
 		Host.Run(0.5f);
 		Assert.Equal(scene, Application.loadedLevelName);
 		Assert.Equal(scene == "Loading" ? "LEVEL3" : "", Loading.levelName);
+
+		// The level opened next (by Loading, or from the menu) asks for no fail ad until its own crash.
+		AndroidNative.Reset();
+		PromiseAdsManager.adshowenAt = Time.time;
+		if (scene == "Loading") Scenes.MainCamera().gameObject.AddComponent<Loading>();
+		else Application.LoadLevel("LEVEL3");
+		Host.Run(1.5f);
+		Assert.Equal("LEVEL3", Application.loadedLevelName);
+		Host.Run(1);
+		AN_PlusButton plus = AdsTests.PlusButton();
+		Assert.False(AndroidNative.RateDialogOpen || plus.IsShowing);
+		Tap("start");
+		Host.Collide(GameObject.Find("truck1"), new Collision(new GameObject("obstacle"), Vector3.zero));
+		Host.Run(0.5f);
+		Assert.True(AndroidNative.RateDialogOpen && plus.IsShowing);
 	}
 
 	[Fact]

@@ -104,6 +104,11 @@ namespace UnityEngine
 			return scene.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.ToList()).OfType<MonoBehaviour>().Where(m => !m.destroyed && m.gameObject.activeInHierarchy);
 		}
 
+		internal static void Wake(GameObject g)
+		{
+			foreach (Component c in g.components.ToList()) if (c is MonoBehaviour m && !m.destroyed && g.activeInHierarchy && awoken.Add(m)) Call(m, "Awake", null);
+		}
+
 		static void Each(string message)
 		{
 			foreach (MonoBehaviour m in Live()) if (m.enabled && started.Contains(m)) Call(m, message, null);

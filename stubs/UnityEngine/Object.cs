@@ -90,8 +90,15 @@ namespace UnityEngine
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
-		public void SetActive(bool value) { activeSelf = value; }
-		public void SetActiveRecursively(bool value) { activeSelf = value; }
+		/// <summary>As in Unity, activating an object runs Awake on its scripts that have not woken yet; Start waits for the frame.</summary>
+		public void SetActive(bool value)
+		{
+			bool waking = value && !activeSelf;
+			activeSelf = value;
+			if (waking) Host.Wake(this);
+		}
+
+		public void SetActiveRecursively(bool value) { SetActive(value); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
