@@ -104,6 +104,7 @@ namespace UnityEngine
 			return scene.ToList().Where(g => g.activeInHierarchy).SelectMany(g => g.components.ToList()).OfType<MonoBehaviour>().Where(m => !m.destroyed && m.gameObject.activeInHierarchy);
 		}
 
+		/// <summary>Runs Awake on the active object's scripts that have not woken yet.</summary>
 		internal static void Wake(GameObject g)
 		{
 			foreach (Component c in g.components.ToList()) if (c is MonoBehaviour m && !m.destroyed && g.activeInHierarchy && awoken.Add(m)) Call(m, "Awake", null);
@@ -119,7 +120,7 @@ namespace UnityEngine
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Input.BeginFrame();
-			foreach (MonoBehaviour m in Live()) if (awoken.Add(m)) Call(m, "Awake", null);
+			foreach (GameObject g in scene.ToList()) Wake(g);
 			foreach (MonoBehaviour m in Live()) if (m.enabled && started.Add(m)) Call(m, "Start", null);
 			if (Time.timeScale > 0) Each("FixedUpdate");
 			MouseMessages();
