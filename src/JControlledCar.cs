@@ -299,6 +299,12 @@ public class JControlledCar : JCar {
 			}		
 		}
 
+		// A press of mouse button 0 is tested against the pause, start and camera buttons, once a
+		// frame: physics steps don't come once a frame.
+		if (Input.GetMouseButtonDown (0)) {
+			this.MovementControl (Input.mousePosition);
+		}
+
 		driver = GameObject.Find ("Driverposition");
 		drivepos = driver.transform.position;
 		driverrotation = transform.rotation;
@@ -421,11 +427,6 @@ public class JControlledCar : JCar {
 		HandleMotor (steer, accel);
 
 
-
-		// A press of mouse button 0 is tested against the pause, start and camera buttons.
-		if (Input.GetMouseButtonDown (0)) {
-			this.MovementControl (Input.mousePosition);
-		}
 
 		// Runs after HandleMotor, keeping the car kinematic until start is pressed.
 		if (showStart) {

@@ -125,6 +125,7 @@ public class CarKitTests
 		speed.dials = new[] { new GameObject("d0").transform, new GameObject("d1").transform, new GameObject("d2").transform };
 		Host.Step(1, 1);
 		car.rigidbody.velocity = new Vector3(distance, 0, 0);
+		Time.fixedDeltaTime = 1;
 		car.HandleMotor(0, 0);	// a physics step of one second at that speed, as a driver script takes it
 		car.rigidbody.velocity = Vector3.zero;
 		Host.Step();

@@ -1,9 +1,9 @@
 /*
  * Stand-in for the Unity engine's player, not the engine itself: the scene's objects and the
- * player loop that Unity runs over them (Awake, Start, FixedUpdate, the mouse messages, Update,
- * Invoke and coroutines, LateUpdate, OnGUI, then a pending LoadLevel). Whoever plays the engine's
- * part (the example, a test) builds a scene's objects, sets the pointer, keys and touches, sends
- * triggers and collisions, and steps frames through this class.
+ * player loop that Unity runs over them (Awake, Start, FixedUpdate at each fixed step, the mouse
+ * messages, Update, Invoke and coroutines, LateUpdate, OnGUI, then a pending LoadLevel). Whoever
+ * plays the engine's part (the example, a test) builds a scene's objects, sets the pointer, keys
+ * and touches, sends triggers and collisions, and steps frames through this class.
  */
 using System;
 using System.Collections.Generic;
@@ -20,6 +20,7 @@ namespace UnityEngine
 		static readonly HashSet<Component> awoken = new HashSet<Component>(), started = new HashSet<Component>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static GameObject mouseTarget;
+		static float physicsTime;
 		internal static string levelToLoad;
 
 		/// <summary>Called with the level's name after LoadLevel has cleared the scene: build the new scene here.</summary>
@@ -36,8 +37,8 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in scene.ToList()) Object.Destroy(g);
 			invokes.Clear(); coroutines.Clear(); awoken.Clear(); started.Clear();
-			mouseTarget = null; levelToLoad = null; LevelLoaded = null;
-			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
+			mouseTarget = null; levelToLoad = null; LevelLoaded = null; physicsTime = 0;
+			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.fixedDeltaTime = 0.02f;
 			Input.Reset();
 			Screen.width = screenWidth; Screen.height = screenHeight; Screen.fullScreen = true;
 			Screen.currentResolution = new Resolution { width = screenWidth, height = screenHeight, refreshRate = 60 };
@@ -122,7 +123,13 @@ namespace UnityEngine
 			Input.BeginFrame();
 			foreach (GameObject g in scene.ToList()) Wake(g);
 			foreach (MonoBehaviour m in Live()) if (m.enabled && started.Add(m)) Call(m, "Start", null);
-			if (Time.timeScale > 0) Each("FixedUpdate");
+			// Physics steps come every fixedDeltaTime of scaled time, as in Unity: none on some frames, several on others.
+			float frameDelta = Time.deltaTime;
+			for (physicsTime += frameDelta; physicsTime >= Time.fixedDeltaTime; physicsTime -= Time.fixedDeltaTime) {
+				Time.deltaTime = Time.fixedDeltaTime;
+				Each("FixedUpdate");
+			}
+			Time.deltaTime = frameDelta;
 			MouseMessages();
 			Each("Update");
 			foreach (Pending p in invokes.Where(p => p.at <= Time.time).ToList()) {

@@ -36,7 +36,7 @@ namespace UnityEngine
 	{
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
-		public static float fixedDeltaTime { get { return deltaTime; } }
+		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
 	}
 
