@@ -27,7 +27,7 @@ public class Drag : MonoBehaviour
 	void OnMouseDown ()
 	{
 		point = Camera.main.WorldToScreenPoint (gameObject.transform.position);
-		offsetval = gameObject.transform.position - Camera.main.WorldToScreenPoint (new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z));
+		offsetval = gameObject.transform.position - Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z));
 	}
 	
 	void OnMouseDrag ()
@@ -36,7 +36,7 @@ public class Drag : MonoBehaviour
 		// camera.
 		Vector3 pos_move = new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z);
 		Vector3 currentPos=Camera.main.ScreenToWorldPoint (pos_move);
-		gameObject.transform.position = currentPos;
+		gameObject.transform.position = currentPos + offsetval;
 		
 	}
 	void OnCollisionEnter(Collision col1){

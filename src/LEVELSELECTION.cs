@@ -424,21 +424,21 @@ void Update()
               }
         }
 
-        if (level7.GetScreenRect().Contains(position))
+        if (level7.GetScreenRect().Contains(position) && level7.gameObject.activeInHierarchy)
         {
              if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7){
             loadGame("level7");
              }
         }
 
-        if (level8.GetScreenRect().Contains(position))
+        if (level8.GetScreenRect().Contains(position) && level8.gameObject.activeInHierarchy)
         {
             if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8){
             loadGame("level8");
             }
         }
 
-        if (level9.GetScreenRect().Contains(position))
+        if (level9.GetScreenRect().Contains(position) && level9.gameObject.activeInHierarchy)
         {
                 if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9){
             loadGame("level9");

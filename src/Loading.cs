@@ -15,6 +15,7 @@ public class Loading : MonoBehaviour {
 	float min;
 	
 	float angle = 10.0F;
+	bool loading;
 	Vector2 deltaPivot = Vector2.zero;
 	
 	// Use this for initialization
@@ -37,8 +38,9 @@ public class Loading : MonoBehaviour {
 		if(min<=prog)
 			min++;
 		
-		if(Application.GetStreamProgressForLevel(levelName) == 1.0f)
+		if(Application.GetStreamProgressForLevel(levelName) == 1.0f && !loading)
 		{
+			loading = true;
 			StartCoroutine(wait());
 		}
 		print("min" + min);

@@ -11,6 +11,7 @@ private float buildTexPageWidth=1280;
 private float buildTexPageHeight=800;
 int reloadlevel;
 private bool mgamesclicked;
+private bool failCame;
 	
 	void Awake() {
 	}
@@ -33,7 +34,8 @@ if(JControlledCar.is_levelfailed){
 
 	ButtonEvent();
 
-	if(JControlledCar.is_levelfailed) {
+	if(JControlledCar.is_levelfailed && !failCame) {
+	failCame = true;
 	LevelFailCome();
 			}
 	

@@ -115,7 +115,7 @@ public class selectedBikeData : MonoBehaviour
                     print(selectedbike + "got selected");
                     goToOtherLevel();
                 }
-                if (hit.transform.name == "Bus2" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 1)
+                if (hit.transform.name == "Bus2" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 2)
                 {
                     selectedbike = "truck2";
                     goToOtherLevel();
@@ -276,7 +276,7 @@ public class selectedBikeData : MonoBehaviour
         if (Levelcomplete.cameFromLevelCompeter)
         {
             Application.LoadLevel(("LEVEL" + Levelcomplete.nextlevel));
-            cameFromLevelCompeter = false;
+            Levelcomplete.cameFromLevelCompeter = false;
         }
         else
         {

@@ -126,7 +126,7 @@ public class smooth : MonoBehaviour
 			displayMinutes = Math.Abs(roundedRestSeconds / 60);
 			text = string.Format("{0:00}:{1:00}",displayMinutes,displaySeconds); // this line get time as 00:00 formate like this 
 
-				GUI.Label(new Rect(Screen.width/2  - (100), Screen.height/20, 100, 50), text);
+				GUI.Label(new Rect(Screen.width/2  - (100), Screen.height/20, 100, 50), text, style);
 	}
 
 	

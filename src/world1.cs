@@ -216,23 +216,23 @@ public class world1 : MonoBehaviour {
 			
 				Application.LoadLevel("Menu");
 		}
-		if(level1.GetScreenRect().Contains(position))
+		if(level1.GetScreenRect().Contains(position) && level1.gameObject.activeInHierarchy)
 		{
 				loadGame("level1");
 		}
-		if(level2.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2)
+		if(level2.GetScreenRect().Contains(position) && level2.gameObject.activeInHierarchy && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2)
 		{
 				loadGame ("level2");
 		}
-		if(level3.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3)
+		if(level3.GetScreenRect().Contains(position) && level3.gameObject.activeInHierarchy && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3)
 		{
 				loadGame("level3");
 		}
-		if(level4.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4)
+		if(level4.GetScreenRect().Contains(position) && level4.gameObject.activeInHierarchy && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4)
 		{
 				loadGame("level4");
 		}
-		if(level5.GetScreenRect().Contains(position) && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 5)
+		if(level5.GetScreenRect().Contains(position) && level5.gameObject.activeInHierarchy && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 5)
 		{
 				loadGame("level5");
 		}

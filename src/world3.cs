@@ -3,9 +3,9 @@
  * picks tween targets, starts staggered iTween animations and then swaps in unlocked-level art
  * through checkLocks. The five level buttons are split over two pages: levels 1–3 or levels 4–5
  * are active, each with their padlocks, and the arrow buttons switch between them. Update turns
- * each left-click into a hit test in MovementControl, which gates levels 2–5 on the unlocked count
- * saved in PlayerPrefs. A chosen level goes through loadGame, which passes the scene name to the
- * Loading scene.
+ * each left-click into a hit test in MovementControl, which takes the shown page's levels only and
+ * gates levels 2–5 on the unlocked count saved in PlayerPrefs. A chosen level goes through
+ * loadGame, which passes the scene name to the Loading scene.
  */
 using UnityEngine;
 
@@ -457,28 +457,28 @@ public class world3 : MonoBehaviour {
 			Application.LoadLevel("Menu");
 		}
 
-		if(level1.GetScreenRect().Contains(position))
+		if(level1.GetScreenRect().Contains(position) && level1.gameObject.activeInHierarchy)
 		{
 			// Button n loads the scene named level1n; for example, level3 loads level13.
 			loadGame("level11");
 		}
 
-		if(level2.GetScreenRect().Contains(position) && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=2)
+		if(level2.GetScreenRect().Contains(position) && level2.gameObject.activeInHierarchy && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=2)
 		{
 			loadGame("level12");
 		}
 		
-		if(level3.GetScreenRect().Contains(position) && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=3)
+		if(level3.GetScreenRect().Contains(position) && level3.gameObject.activeInHierarchy && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=3)
 		{
 			loadGame("level13");
 
 		}
-		if(level4.GetScreenRect().Contains(position)&& PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=4)
+		if(level4.GetScreenRect().Contains(position) && level4.gameObject.activeInHierarchy && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=4)
 		{
 			loadGame("level14");
 		}
 
-		if(level5.GetScreenRect().Contains(position)&& PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=5)
+		if(level5.GetScreenRect().Contains(position) && level5.gameObject.activeInHierarchy && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked)>=5)
 		{
 			loadGame("level15");
 		}

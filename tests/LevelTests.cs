@@ -26,6 +26,16 @@ public class LevelTests : IDisposable
 	}
 
 	static void Tap(string name) { Host.Click(GameObject.Find(name).guiTexture); }
+
+	/// <summary>A tap whose press lasts one frame of the given length: at 0.01 s no physics step comes with it, at 0.04 s two do.</summary>
+	static void Tap(string name, float frame)
+	{
+		Input.mousePosition = GameObject.Find(name).guiTexture.GetScreenRect().center;
+		Input.SetMouseButton(true);
+		Host.Step(1, frame);
+		Input.SetMouseButton(false);
+		Host.Step(1, frame);
+	}
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
 	static float[] Torque(JCar car, JWheelType end) { return car.wheels.Where(w => w.end == end).Select(w => w.col.motorTorque).ToArray(); }
 
@@ -46,7 +56,7 @@ public class LevelTests : IDisposable
 		Host.Step(5);
 		Assert.True(truck.rigidbody.isKinematic);
 
-		Tap("start");
+		Tap("start", 0.01f);
 		Assert.False(truck.rigidbody.isKinematic);
 		Assert.True(Shown("NewPlayareabtns"));
 		Tap("accelerator");
@@ -289,7 +299,8 @@ public class LevelTests : IDisposable
 		Assert.Equal(3, JControlledCar.camview);
 		Assert.Equal(new Vector3(30, 3, 1), camera.position);
 
-		Tap("camsymbol");
+		Tap("camsymbol", 0.04f);
+		Assert.Equal(4, JControlledCar.camview);
 		Tap("camsymbol");
 		Assert.Equal(2, JControlledCar.camview);
 		Host.Run(3);

@@ -314,6 +314,17 @@ public class MenuTests
 		Assert.Equal("Loading", Application.loadedLevelName);
 	}
 
+	[Fact]
+	public void ATruckPickedAfterALevelLoadsTheNextLevelOnlyThatOnce()
+	{
+		TruckSelection(1);
+		Levelcomplete.cameFromLevelCompeter = true;
+		Levelcomplete.nextlevel = 3;
+		Host.Click(GameObject.Find("Bus1"));
+		Assert.Equal("LEVEL3", Application.loadedLevelName);
+		Assert.False(Levelcomplete.cameFromLevelCompeter);
+	}
+
 	[Theory]
 	[InlineData("BackBtn", "Menu")]
 	[InlineData("StoreBtn", "Store")]
@@ -349,8 +360,8 @@ public class MenuTests
 	}
 
 	[Theory]
-	[InlineData("Bus2", 1, null)]
-	[InlineData("Bus2", 2, "truck2")]
+	[InlineData("Bus2", 2, null)]
+	[InlineData("Bus2", 3, "truck2")]
 	[InlineData("Bus3", 3, null)]
 	[InlineData("Bus3", 4, "truck3")]
 	[InlineData("Bus4", 5, null)]
@@ -545,6 +556,19 @@ public class MenuTests
 		Host.Click(level4);
 		Assert.Equal(loads, Loading.levelName);
 		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
+	[Theory]
+	[InlineData(typeof(world1))]
+	[InlineData(typeof(world3))]
+	public void AButtonOfTheHiddenPageTakesNoTap(Type picker)
+	{
+		WorldPicker(picker, 3);
+		Gui("level1").transform.position = Gui("level4").transform.position;
+		Host.Click(Gui("Rightarrow"));
+		Host.Click(Gui("level4"));	// locked, over the hidden level 1
+		Assert.Equal("world", Application.loadedLevelName);
+		Assert.Equal("", Loading.levelName);
 	}
 
 	[Theory]
