@@ -25,17 +25,8 @@ public class LevelTests : IDisposable
 		return car;
 	}
 
-	static void Tap(string name) { Host.Click(GameObject.Find(name).guiTexture); }
-
-	/// <summary>A tap whose press lasts one frame of the given length: at 0.01 s no physics step comes with it, at 0.04 s two do.</summary>
-	static void Tap(string name, float frame)
-	{
-		Input.mousePosition = GameObject.Find(name).guiTexture.GetScreenRect().center;
-		Input.SetMouseButton(true);
-		Host.Step(1, frame);
-		Input.SetMouseButton(false);
-		Host.Step(1, frame);
-	}
+	/// <summary>A tap in frames of the given length: at 0.01 s no physics step comes with the press, at 0.04 s two do.</summary>
+	static void Tap(string name, float frame = 0.02f) { Host.Click(GameObject.Find(name).guiTexture, frame); }
 	static bool Shown(string name) { return GameObject.Find(name) != null; }
 	static float[] Torque(JCar car, JWheelType end) { return car.wheels.Where(w => w.end == end).Select(w => w.col.motorTorque).ToArray(); }
 

@@ -66,18 +66,18 @@ namespace UnityEngine
 			while (Time.time < end - 1e-4f) Frame(dt);
 		}
 
-		/// <summary>Puts the pointer at (x, y) in screen pixels from the bottom left and presses it for one frame.</summary>
-		public static void Click(float x, float y)
+		/// <summary>Puts the pointer at (x, y) in screen pixels from the bottom left and presses it for one frame of dt seconds.</summary>
+		public static void Click(float x, float y, float dt = 0.02f)
 		{
 			Input.mousePosition = new Vector3(x, y, 0);
 			Input.SetMouseButton(true);
-			Frame(0.02f);
+			Frame(dt);
 			Input.SetMouseButton(false);
-			Frame(0.02f);
+			Frame(dt);
 		}
 
 		/// <summary>Clicks the middle of a GUITexture's screen rect.</summary>
-		public static void Click(GUITexture t) { Rect r = t.GetScreenRect(); Click(r.center.x, r.center.y); }
+		public static void Click(GUITexture t, float dt = 0.02f) { Rect r = t.GetScreenRect(); Click(r.center.x, r.center.y, dt); }
 
 		/// <summary>Clicks where the camera's ray meets the object (one screen pixel to a world unit).</summary>
 		public static void Click(GameObject o)
