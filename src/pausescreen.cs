@@ -51,24 +51,24 @@ public class pausescreen : MonoBehaviour
 		this.buttoncalculations(this.pauseText.gameObject.guiTexture.pixelInset.width, this.pauseText.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
 		// The inset scales with the screen: on 1280x720 this gives x 246.2, y 360, width 320,
 		// height 80.
-		this.pauseText.pixelInset = new Rect((float)Screen.width / 5.2f, (float)Screen.height / 2f, (float)Screen.width / 4f, (float)Screen.height / 9f);
+		this.pauseText.pixelInset = new Rect(Screen.width / 5.2f, Screen.height / 2f, Screen.width / 4f, Screen.height / 9f);
 		this.resetBtn = GameObject.Find("retry").guiTexture;
 		this.buttoncalculations(this.resetBtn.gameObject.guiTexture.pixelInset.width, this.resetBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.resetBtn.pixelInset = new Rect((float)Screen.width / 3f, (float)Screen.height / 4f, (float)Screen.width / 9f, (float)Screen.height / 12f);
+		this.resetBtn.pixelInset = new Rect(Screen.width / 3f, Screen.height / 4f, Screen.width / 9f, Screen.height / 12f);
 		this.homeBtn = GameObject.Find("home").guiTexture;
 		this.buttoncalculations(this.homeBtn.gameObject.guiTexture.pixelInset.width, this.homeBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.homeBtn.pixelInset = new Rect((float)Screen.width / 7.5f, (float)Screen.height / 4f, (float)Screen.width / 9f, (float)Screen.height / 12f);
+		this.homeBtn.pixelInset = new Rect(Screen.width / 7.5f, Screen.height / 4f, Screen.width / 9f, Screen.height / 12f);
 		this.mGamesBtn = GameObject.Find("mgames").guiTexture;
 		this.buttoncalculations(this.mGamesBtn.gameObject.guiTexture.pixelInset.width, this.mGamesBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.mGamesBtn.pixelInset = new Rect((float)Screen.width / 5f, (float)Screen.height / 12f, (float)Screen.width / 5f, (float)Screen.height / 12f);
+		this.mGamesBtn.pixelInset = new Rect(Screen.width / 5f, Screen.height / 12f, Screen.width / 5f, Screen.height / 12f);
 		this.closeBtn = GameObject.Find("close").guiTexture;
 		this.buttoncalculations(this.closeBtn.gameObject.guiTexture.pixelInset.width, this.closeBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.closeBtn.pixelInset = new Rect((float)Screen.width / 1.9f, (float)Screen.height / 2.9f, (float)Screen.width / 24f, (float)Screen.height / 16f);
+		this.closeBtn.pixelInset = new Rect(Screen.width / 1.9f, Screen.height / 2.9f, Screen.width / 24f, Screen.height / 16f);
 		this.Black = GameObject.Find("Black").guiTexture;
 		this.buttoncalculations(this.Black.gameObject.guiTexture.pixelInset.width, this.closeBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
 		// Negative divisors put the origin off screen and double the size: on 1280x720 this gives
 		// x -853.3, y -360, width 2560, height 1440, which covers the whole screen.
-		this.Black.pixelInset = new Rect((float)Screen.width / -1.5f, (float)Screen.height / -2f, (float)Screen.width / 0.5f, (float)Screen.height / 0.5f);
+		this.Black.pixelInset = new Rect(Screen.width / -1.5f, Screen.height / -2f, Screen.width / 0.5f, Screen.height / 0.5f);
 	}
 
 	private void Update()

@@ -105,7 +105,7 @@ public class selectedBikeData : MonoBehaviour
 
         if(Input.GetMouseButtonDown(0))
         {
-            movementcontrol((Vector2)Input.mousePosition);
+            movementcontrol(Input.mousePosition);
             ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if(Physics.Raycast(ray, out hit, 100))
             {

@@ -100,7 +100,7 @@ public class settings : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            MovementControl((Vector2)Input.mousePosition);
+            MovementControl(Input.mousePosition);
         }
     }
 

@@ -88,48 +88,48 @@ public class worldselection : MonoBehaviour
 	private void Start()
 	{
 		this.background = GameObject.Find("BG").guiTexture;
-		this.background.pixelInset = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
+		this.background.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
 		this.lvlcomtext = GameObject.Find("lvltext").guiTexture;
-		this.buttoncalculations(((Component)this.lvlcomtext).gameObject.guiTexture.pixelInset.width, ((Component)this.lvlcomtext).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.lvlcomtext.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.lvlcomtext.gameObject.guiTexture.pixelInset.width, this.lvlcomtext.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.lvlcomtext.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.world1 = GameObject.Find("world1").guiTexture;
-		this.buttoncalculations(((Component)this.world1).gameObject.guiTexture.pixelInset.width, ((Component)this.world1).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.world1.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.world1.gameObject.guiTexture.pixelInset.width, this.world1.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.world1.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.world2 = GameObject.Find("world2").guiTexture;
-		this.buttoncalculations(((Component)this.world2).gameObject.guiTexture.pixelInset.width, ((Component)this.world2).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.world2.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.world2.gameObject.guiTexture.pixelInset.width, this.world2.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.world2.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.world3 = GameObject.Find("world3").guiTexture;
-		this.buttoncalculations(((Component)this.world3).gameObject.guiTexture.pixelInset.width, ((Component)this.world3).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.world3.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.world3.gameObject.guiTexture.pixelInset.width, this.world3.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.world3.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.lock2 = GameObject.Find("lock2").guiTexture;
-		this.buttoncalculations(((Component)this.lock2).gameObject.guiTexture.pixelInset.width, ((Component)this.lock2).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.lock2.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.lock2.gameObject.guiTexture.pixelInset.width, this.lock2.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.lock2.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.lock3 = GameObject.Find("lock3").guiTexture;
-		this.buttoncalculations(((Component)this.lock3).gameObject.guiTexture.pixelInset.width, ((Component)this.lock3).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.lock3.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.lock3.gameObject.guiTexture.pixelInset.width, this.lock3.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.lock3.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.home = GameObject.Find("home").guiTexture;
-		this.buttoncalculations(((Component)this.home).gameObject.guiTexture.pixelInset.width, ((Component)this.home).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.home.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.home.gameObject.guiTexture.pixelInset.width, this.home.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.home.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.mgames = GameObject.Find("mgames").guiTexture;
-		this.buttoncalculations(((Component)this.mgames).gameObject.guiTexture.pixelInset.width, ((Component)this.mgames).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		this.mgames.pixelInset = new Rect(0f, 0f, (float)Screen.width / this.ydashval, (float)Screen.width / this.zval);
+		this.buttoncalculations(this.mgames.gameObject.guiTexture.pixelInset.width, this.mgames.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		this.mgames.pixelInset = new Rect(0f, 0f, Screen.width / this.ydashval, Screen.width / this.zval);
 		this.brsh = GameObject.Find("completetext").guiTexture;
-		this.brsh.pixelInset = new Rect(0f, 0f, (float)Screen.width / 1.75f, (float)(Screen.height / 2));
+		this.brsh.pixelInset = new Rect(0f, 0f, Screen.width / 1.75f, Screen.height / 2);
 		this.title = GameObject.Find("title").guiTexture;
-		this.title.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 4), (float)(Screen.height / 10));
+		this.title.pixelInset = new Rect(0f, 0f, Screen.width / 4, Screen.height / 10);
 		this.fb = GameObject.Find("facebook").guiTexture;
-		this.fb.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 5), (float)(Screen.height / 8));
+		this.fb.pixelInset = new Rect(0f, 0f, Screen.width / 5, Screen.height / 8);
 		this.lvlcombox = GameObject.Find("innerbox").guiTexture;
-		this.lvlcombox.pixelInset = new Rect(0f, 0f, (float)Screen.width / 1.35f, (float)Screen.height / 1.1f);
+		this.lvlcombox.pixelInset = new Rect(0f, 0f, Screen.width / 1.35f, Screen.height / 1.1f);
 		this.lvltext = GameObject.Find("leveltext").guiTexture;
-		this.lvltext.pixelInset = new Rect(0f, 0f, (float)Screen.width / 2.9f, (float)Screen.height / 5.5f);
+		this.lvltext.pixelInset = new Rect(0f, 0f, Screen.width / 2.9f, Screen.height / 5.5f);
 		this.lboard = GameObject.Find("lBorad").guiTexture;
-		this.lboard.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 13), (float)Screen.width / 7.5f);
+		this.lboard.pixelInset = new Rect(0f, 0f, Screen.width / 13, Screen.width / 7.5f);
 		this.google = GameObject.Find("google").guiTexture;
-		this.google.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 5), (float)(Screen.width / 12));
+		this.google.pixelInset = new Rect(0f, 0f, Screen.width / 5, Screen.width / 12);
 		this.achiev = GameObject.Find("Achievements").guiTexture;
-		this.achiev.pixelInset = new Rect(0f, 0f, (float)(Screen.width / 13), (float)Screen.width / 7.5f);
-		iTween.FadeTo(((Component)this.background).gameObject, iTween.Hash((object[])new object[]
+		this.achiev.pixelInset = new Rect(0f, 0f, Screen.width / 13, Screen.width / 7.5f);
+		iTween.FadeTo(this.background.gameObject, iTween.Hash(new object[]
 		{
 			"alpha",
 			1,
@@ -140,7 +140,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeincubic"
 		}));
-		iTween.FadeTo(((Component)this.lvlcomtext).gameObject, iTween.Hash((object[])new object[]
+		iTween.FadeTo(this.lvlcomtext.gameObject, iTween.Hash(new object[]
 		{
 			"alpha",
 			1,
@@ -151,7 +151,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.ScaleTo(((Component)this.lvlcomtext).gameObject, iTween.Hash((object[])new object[]
+		iTween.ScaleTo(this.lvlcomtext.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			0,
@@ -164,7 +164,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.world1).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.world1.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			this._world1pos.x,
@@ -177,7 +177,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.world2).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.world2.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			this._world2pos.x,
@@ -190,7 +190,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.world3).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.world3.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			this._world3pos.x,
@@ -203,7 +203,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.FadeTo(((Component)this.lock2).gameObject, iTween.Hash((object[])new object[]
+		iTween.FadeTo(this.lock2.gameObject, iTween.Hash(new object[]
 		{
 			"alpha",
 			1,
@@ -214,7 +214,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.ScaleTo(((Component)this.lock2).gameObject, iTween.Hash((object[])new object[]
+		iTween.ScaleTo(this.lock2.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			0,
@@ -227,7 +227,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.FadeTo(((Component)this.lock3).gameObject, iTween.Hash((object[])new object[]
+		iTween.FadeTo(this.lock3.gameObject, iTween.Hash(new object[]
 		{
 			"alpha",
 			1,
@@ -238,7 +238,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.ScaleTo(((Component)this.lock3).gameObject, iTween.Hash((object[])new object[]
+		iTween.ScaleTo(this.lock3.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			0,
@@ -251,7 +251,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.home).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.home.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			this._homepos.x,
@@ -264,7 +264,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.mgames).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.mgames.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			this._mgamespos.x,
@@ -277,7 +277,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.lvlcombox).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.lvlcombox.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._lvlconboxpos.y,
@@ -288,7 +288,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.FadeTo(((Component)this.title).gameObject, iTween.Hash((object[])new object[]
+		iTween.FadeTo(this.title.gameObject, iTween.Hash(new object[]
 		{
 			"alpha",
 			1,
@@ -299,7 +299,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeincubic"
 		}));
-		iTween.ScaleTo(((Component)this.title).gameObject, iTween.Hash((object[])new object[]
+		iTween.ScaleTo(this.title.gameObject, iTween.Hash(new object[]
 		{
 			"x",
 			0.1,
@@ -312,7 +312,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutElastic"
 		}));
-		iTween.MoveTo(((Component)this.title).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.title.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._titlePos.y,
@@ -323,7 +323,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutElastic"
 		}));
-		iTween.MoveTo(((Component)this.fb).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.fb.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._fbpos.y,
@@ -334,7 +334,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.lvltext).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.lvltext.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._lvltxtpos.y,
@@ -345,7 +345,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.lboard).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.lboard.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._lboardpos.y,
@@ -356,7 +356,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.google).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.google.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._googlepos.y,
@@ -367,7 +367,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.achiev).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.achiev.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._achpos.y,
@@ -378,7 +378,7 @@ public class worldselection : MonoBehaviour
 			"easetype",
 			"easeOutQuint"
 		}));
-		iTween.MoveTo(((Component)this.brsh).gameObject, iTween.Hash((object[])new object[]
+		iTween.MoveTo(this.brsh.gameObject, iTween.Hash(new object[]
 		{
 			"y",
 			this._brshpos.y,
@@ -434,29 +434,29 @@ public class worldselection : MonoBehaviour
 
 	private void MovementControl(Vector2 position)
 	{
-		if (((GUIElement)this.home).GetScreenRect().Contains(position))
+		if (this.home.GetScreenRect().Contains(position))
 		{
 			Application.LoadLevel("Menu");
 		}
-		if (((GUIElement)this.world1).GetScreenRect().Contains(position))
+		if (this.world1.GetScreenRect().Contains(position))
 		{
 			Application.LoadLevel("LevelSelect");
 		}
-		if (((GUIElement)this.world2).GetScreenRect().Contains(position))
+		if (this.world2.GetScreenRect().Contains(position))
 		{
 			if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6)
 			{
 				Application.LoadLevel("world2");
 			}
 		}
-		if (((GUIElement)this.world3).GetScreenRect().Contains(position))
+		if (this.world3.GetScreenRect().Contains(position))
 		{
 			if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 11)
 			{
 				Application.LoadLevel("world3");
 			}
 		}
-		if (((GUIElement)this.mgames).GetScreenRect().Contains(position))
+		if (this.mgames.GetScreenRect().Contains(position))
 		{
 			if (!this.mgamesclicked)
 			{
@@ -468,16 +468,16 @@ public class worldselection : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6)
 		{
-			if (((Component)this.lock2).gameObject.activeInHierarchy)
+			if (this.lock2.gameObject.activeInHierarchy)
 			{
-				((Component)this.lock2).gameObject.SetActive(false);
+				this.lock2.gameObject.SetActive(false);
 			}
 		}
 		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 11)
 		{
-			if (((Component)this.lock3).gameObject.activeInHierarchy)
+			if (this.lock3.gameObject.activeInHierarchy)
 			{
-				((Component)this.lock3).gameObject.SetActive(false);
+				this.lock3.gameObject.SetActive(false);
 			}
 		}
 	}

@@ -37,7 +37,7 @@ public class wpobstacle : MonoBehaviour
 		this._transform = base.transform;
 		if (JControlledCar.currentlevel == 1)
 		{
-			if (this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && ((Object)base.gameObject.transform).name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && ((Object)base.gameObject.transform).name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && ((Object)base.gameObject.transform).name == "straightMovingCars4"))
+			if (this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && base.gameObject.transform.name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && base.gameObject.transform.name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && base.gameObject.transform.name == "straightMovingCars4"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -55,7 +55,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 2)
 		{
-			if (this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && ((Object)base.gameObject.transform).name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && ((Object)base.gameObject.transform).name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && ((Object)base.gameObject.transform).name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && ((Object)base.gameObject.transform).name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if (this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && base.gameObject.transform.name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && base.gameObject.transform.name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && base.gameObject.transform.name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && base.gameObject.transform.name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -73,7 +73,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 3)
 		{
-			if (this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && ((Object)base.gameObject.transform).name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && ((Object)base.gameObject.transform).name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && ((Object)base.gameObject.transform).name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && ((Object)base.gameObject.transform).name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if (this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && base.gameObject.transform.name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && base.gameObject.transform.name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && base.gameObject.transform.name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && base.gameObject.transform.name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -91,7 +91,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 4)
 		{
-			if (this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && ((Object)base.gameObject.transform).name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && ((Object)base.gameObject.transform).name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && ((Object)base.gameObject.transform).name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && ((Object)base.gameObject.transform).name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if (this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1" || (this.isstart && moveCarNow.startnow2 && base.gameObject.transform.name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && base.gameObject.transform.name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && base.gameObject.transform.name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && base.gameObject.transform.name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -109,7 +109,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 5)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startnow2 && ((Object)base.gameObject.transform).name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && ((Object)base.gameObject.transform).name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && ((Object)base.gameObject.transform).name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && ((Object)base.gameObject.transform).name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startnow2 && base.gameObject.transform.name == "straightMovingCars2") || (this.isstart && moveCarNow.startnow3 && base.gameObject.transform.name == "straightMovingCars3") || (this.isstart && moveCarNow.startnow4 && base.gameObject.transform.name == "straightMovingCars4") || (this.isstart && moveCarNow.startnow5 && base.gameObject.transform.name == "straightMovingCars5") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -127,7 +127,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 6)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && ((Object)base.gameObject.transform).name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && ((Object)base.gameObject.transform).name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && ((Object)base.gameObject.transform).name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && ((Object)base.gameObject.transform).name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && ((Object)base.gameObject.transform).name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && base.gameObject.transform.name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && base.gameObject.transform.name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && base.gameObject.transform.name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && base.gameObject.transform.name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && base.gameObject.transform.name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -145,7 +145,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 7)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && ((Object)base.gameObject.transform).name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && ((Object)base.gameObject.transform).name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && ((Object)base.gameObject.transform).name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && ((Object)base.gameObject.transform).name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && ((Object)base.gameObject.transform).name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && base.gameObject.transform.name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && base.gameObject.transform.name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && base.gameObject.transform.name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && base.gameObject.transform.name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && base.gameObject.transform.name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -163,7 +163,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 8)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && ((Object)base.gameObject.transform).name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && ((Object)base.gameObject.transform).name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && ((Object)base.gameObject.transform).name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && ((Object)base.gameObject.transform).name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && ((Object)base.gameObject.transform).name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && base.gameObject.transform.name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && base.gameObject.transform.name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && base.gameObject.transform.name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && base.gameObject.transform.name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && base.gameObject.transform.name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -181,7 +181,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 9)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && ((Object)base.gameObject.transform).name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && ((Object)base.gameObject.transform).name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && ((Object)base.gameObject.transform).name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && ((Object)base.gameObject.transform).name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && ((Object)base.gameObject.transform).name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && base.gameObject.transform.name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && base.gameObject.transform.name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && base.gameObject.transform.name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && base.gameObject.transform.name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && base.gameObject.transform.name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
@@ -199,7 +199,7 @@ public class wpobstacle : MonoBehaviour
 		}
 		if (JControlledCar.currentlevel == 10)
 		{
-			if ((this.isstart && moveCarNow.startnow1 && ((Object)base.gameObject.transform).name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && ((Object)base.gameObject.transform).name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && ((Object)base.gameObject.transform).name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && ((Object)base.gameObject.transform).name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && ((Object)base.gameObject.transform).name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && ((Object)base.gameObject.transform).name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && ((Object)base.gameObject.transform).name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && ((Object)base.gameObject.transform).name == "straightMovingCars6"))
+			if ((this.isstart && moveCarNow.startnow1 && base.gameObject.transform.name == "straightMovingCars1") || (this.isstart && moveCarNow.startcar1 && base.gameObject.transform.name == "straightMovingCars_1") || (this.isstart && moveCarNow.startcar2 && base.gameObject.transform.name == "straightMovingCars_2") || (this.isstart && moveCarNow.startcar3 && base.gameObject.transform.name == "straightMovingCars_3") || (this.isstart && moveCarNow.startcar4 && base.gameObject.transform.name == "straightMovingCars_4") || (this.isstart && moveCarNow.startcar5 && base.gameObject.transform.name == "straightMovingCars_5") || (this.isstart && moveCarNow.startcar6 && base.gameObject.transform.name == "straightMovingCars_6") || (this.isstart && moveCarNow.startnow6 && base.gameObject.transform.name == "straightMovingCars6"))
 			{
 				if (Vector3.Distance(this._transform.position, this.waypoints[this.targetwaypoint].position) <= this.waypointRadius)
 				{
