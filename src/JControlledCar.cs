@@ -168,8 +168,7 @@ public class JControlledCar : JCar {
 		levelname = Application.loadedLevelName;
 		// The scene name must have an integer after its first five characters, or int.Parse
 		// throws; a name whose remainder is "12" gives level 12.
-		string s1 = levelname.Substring (5);
-		currentlevel = int.Parse (s1);
+		currentlevel = int.Parse (levelname.Substring (5));
 
 		MyLights = GameObject.Find ("TruckLights");
 
@@ -293,9 +292,8 @@ public class JControlledCar : JCar {
 			// WheelCollider torque persists until set again, so every wheel is cleared and none
 			// keeps torque applied under the previous mode.
 			foreach (WheelData wh in wheels) {
-				WheelCollider wc = wh.col;
-				(wc).motorTorque = 0;
-				(wc).brakeTorque = 0;
+				wh.col.motorTorque = 0;
+				wh.col.brakeTorque = 0;
 			}		
 		}
 
@@ -601,9 +599,6 @@ public class JControlledCar : JCar {
 
 	void OnGUI()
 	{
-		GUIStyle Xx = new GUIStyle ();
-		Xx.padding = new RectOffset (0, 0, 0, 0);
-
 		myGUIStyle.font = myGameFont;
 
 		// Level-1 help text stays on screen until the first start press clears ShowText.

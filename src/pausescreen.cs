@@ -75,10 +75,7 @@ public class pausescreen : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			// The implicit Vector3 to Vector2 conversion drops z, leaving the pixel position with
-			// a bottom-left origin, the same space GetScreenRect uses.
-			Vector2 mousePosition = Input.mousePosition;
-			this.MovementControl(mousePosition);
+			this.MovementControl(Input.mousePosition);
 		}
 	}
 

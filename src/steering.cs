@@ -47,8 +47,7 @@ public class steering : MonoBehaviour
         }
         else if (Input.GetMouseButtonUp(0))
         {
-            float initialValue = 0.1f;
-            angle = initialValue;
+            angle = 0.1f;
             
             rotating = false;
 

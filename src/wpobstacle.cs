@@ -241,11 +241,9 @@ public class wpobstacle : MonoBehaviour
 			Gizmos.color = new Color(0.9f, 0f, 0f, 0.3f);
 			Gizmos.DrawSphere(this.waypoints[i].position, this.waypointRadius);
 			Gizmos.color = Color.red;
-			Vector3 position = this.waypoints[i].position;
 			if (i > 0)
 			{
-				Vector3 position2 = this.waypoints[i - 1].position;
-				Gizmos.DrawLine(position2, position);
+				Gizmos.DrawLine(this.waypoints[i - 1].position, this.waypoints[i].position);
 			}
 		}
 	}

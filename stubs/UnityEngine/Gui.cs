@@ -35,14 +35,6 @@ namespace UnityEngine
 	public sealed class Font : Object { }
 
 	[Serializable]
-	public sealed class RectOffset
-	{
-		public int left, right, top, bottom;
-		public RectOffset() { }
-		public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
-	}
-
-	[Serializable]
 	public sealed class GUIStyleState { public Color textColor; }
 
 	[Serializable]
@@ -52,7 +44,6 @@ namespace UnityEngine
 		public int fontSize;
 		public FontStyle fontStyle;
 		public GUIStyleState normal = new GUIStyleState();
-		public RectOffset padding = new RectOffset();
 		public static GUIStyle none { get { return new GUIStyle(); } }
 	}
 
