@@ -309,11 +309,11 @@ public class JControlledCar : JCar {
 
 	}
 
-	void OnTriggerEnter(Collider cold)
+	void OnTriggerEnter(Collider other)
 	{
 		// Pickup switches to view 5 and holds the car with drag 1000, and the coroutine switches
 		// back to view 3 after 2.5 seconds.
-		if (cold.gameObject.name == "Pickup") {
+		if (other.gameObject.name == "Pickup") {
 			camview = 5;
 			Pickup.gameObject.SetActive(false);
 			StartCoroutine(waitforpassengers(2.5f));
@@ -324,14 +324,14 @@ public class JControlledCar : JCar {
 		}
 		// On any level but 10, reaching the destination shows the drop-off and loads
 		// "levelcomplete" after one second; level 10 loads "Gamewin" at once.
-		if (cold.gameObject.name == "Destination" && currentlevel != 10) {
+		if (other.gameObject.name == "Destination" && currentlevel != 10) {
 			levelcomplete = true;
 			charDrop.gameObject.SetActive (true);
 			StartCoroutine (waitforpassengerdrop (10));
 			StartCoroutine (AlternateWait(1.0f));
 		} 
 		
-		else if (cold.gameObject.name == "Destination" && currentlevel==10) {
+		else if (other.gameObject.name == "Destination" && currentlevel==10) {
 			Application.LoadLevel("Gamewin");
 		}
 
@@ -477,12 +477,12 @@ public class JControlledCar : JCar {
 	
 	void checkLoads()
 	{
-		StartCoroutine (watiforstart ());
+		StartCoroutine (waitforstart ());
 		
 		if (GameObject.Find ("Cube1") != null) {
 			if(cube1Hit)
 			{
-				StartCoroutine (watiforstart ());
+				StartCoroutine (waitforstart ());
 			}
 			else
 			{
@@ -495,7 +495,7 @@ public class JControlledCar : JCar {
 		if (GameObject.Find ("Cube2") != null) {
 			if(cube1Hit && cube2Hit)
 			{
-				StartCoroutine (watiforstart ());
+				StartCoroutine (waitforstart ());
 			}
 			else
 			{
@@ -506,7 +506,7 @@ public class JControlledCar : JCar {
 		if (GameObject.Find ("Cube3") != null) {
 			if(cube1Hit && cube2Hit && cube3Hit)
 			{
-				StartCoroutine (watiforstart ());
+				StartCoroutine (waitforstart ());
 			}
 			else
 			{
@@ -522,7 +522,7 @@ public class JControlledCar : JCar {
 	/// Hides the start button for three seconds, then shows it again, along with the instructions
 	/// on level 1.
 	/// </summary>
-	IEnumerator watiforstart()
+	IEnumerator waitforstart()
 	{
 		showStart=false;
 		yield return new WaitForSeconds (3);

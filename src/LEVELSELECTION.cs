@@ -497,9 +497,9 @@ void checkLocks(){
 
 }
 
-    void GuiTextureSizer(GUITexture guitextureName, int textureWidth, int textureHeight)
+    void GuiTextureSizer(GUITexture element, int textureWidth, int textureHeight)
     {
-        guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight / buildTexPageHeight));
+        element.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight / buildTexPageHeight));
     }
 
 }

@@ -144,7 +144,7 @@ void StopPlay(){
 	}
 
 
-	void GuiTextureSizer(GUITexture guitextureName,float textureWidth, float textureHeight){
-		guitextureName.pixelInset= new Rect(0,0,Screen.width*(textureWidth/buildTexPageWidth),Screen.height*(textureHeight/buildTexPageHeight));
+	void GuiTextureSizer(GUITexture element,float textureWidth, float textureHeight){
+		element.pixelInset= new Rect(0,0,Screen.width*(textureWidth/buildTexPageWidth),Screen.height*(textureHeight/buildTexPageHeight));
 	}
 }

@@ -95,10 +95,10 @@ public class steerworking : MonoBehaviour {
 		
 	if (multitouch.controls.activeInHierarchy)
 	{		
-			Matrix4x4 matri = GUI.matrix;
+			Matrix4x4 matrix = GUI.matrix;
 			GUIUtility.RotateAroundPivot(-wheelAngle, wheelPosition.center + deltaPivot);
 			GUI.DrawTexture(wheelPosition, wheelTexture);
-			GUI.matrix = matri;
+			GUI.matrix = matrix;
 		}
 	
 	}

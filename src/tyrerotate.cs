@@ -1,17 +1,17 @@
 using UnityEngine;
 
 public class tyrerotate : MonoBehaviour {
-	GameObject[] tyre;
+	GameObject[] tyres;
 
 	void Start () {
-		tyre = GameObject.FindGameObjectsWithTag ("tyre");
+		tyres = GameObject.FindGameObjectsWithTag ("tyre");
 	}
 	void Update () {
-		foreach(GameObject toy in tyre){
+		foreach(GameObject tyre in tyres){
 			if (wpobstacle.tyrestop) {
-				toy.transform.Rotate(0,0,150*Time.deltaTime);
+				tyre.transform.Rotate(0,0,150*Time.deltaTime);
 			} else {
-				toy.transform.Rotate(0,0,0);
+				tyre.transform.Rotate(0,0,0);
 			}
 		}
 	
