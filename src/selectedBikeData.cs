@@ -261,7 +261,7 @@ public class selectedBikeData : MonoBehaviour
     {
         if(fbShareButton.guiTexture.GetScreenRect().Contains(position))
         {
-            Application.OpenURL("market://details?id=com.example.schoolbus3d");
+            Application.OpenURL("market://details?id=" + AdIDs.GamePackageName);
             StartCoroutine(waitforgpclicked());
         }
     }
